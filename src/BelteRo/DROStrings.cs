@@ -1,0 +1,96 @@
+namespace ObneVik
+{
+    using System.Collections;
+    using System.Runtime.CompilerServices;
+
+    public class DROStrings
+    {
+        private Hashtable droTable;
+        private Hashtable buttonTable;
+        private Hashtable ledTable;
+
+        #region String Retreival Methods
+        private string GetStringFromHashTable(int aNumber, Hashtable aTable)
+        {
+            if (aTable.ContainsKey(aNumber))
+            {
+                return aTable[aNumber] as string;
+            }
+            else
+            {
+                return null;
+            }
+        }
+        public string GetString(int aNumber, DROTypes aType)
+        {
+            switch (aType)
+            {
+                case DROTypes.typeButton: return GetButtonString(aNumber);
+                case DROTypes.typeDRO   : return GetDROString(aNumber);
+                case DROTypes.typeLED   : return GetLedString(aNumber);
+                default:
+                    return null;
+            }
+        }
+        public string GetDROString(int aNumber)
+        {
+            return GetStringFromHashTable(aNumber, droTable);
+        }
+
+        /// <summary>
+        /// Retreive a button label 
+        /// </summary>
+        /// <param name="aNumber">
+        /// The number of the button whose label is to be retreived
+        /// </param>
+        /// <returns>
+        /// The string on the specified button  
+        /// </returns>
+        public string GetButtonString(int aNumber)
+        {
+            return GetStringFromHashTable(aNumber, buttonTable);
+        }
+
+        public string GetLedString(int aNumber)
+        {
+            return GetStringFromHashTable(aNumber, ledTable);
+        }
+        #endregion
+
+        #region Static Creation Methods
+        /// <summary>
+        /// Retreive the single DROStrings object
+        /// </summary>
+        /// <value>
+        /// The program DROStrings object
+        /// </value>
+        public static DROStrings Instance
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return InstanceHolder.GetInstance();
+            }
+        }
+        #endregion
+
+        //the actual singleton, but read-only
+        private sealed class InstanceHolder
+        {
+            private static readonly object instance;
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public static DROStrings GetInstance()
+            {
+                return (DROStrings)instance;
+            }
+
+            #region Class construction
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            static InstanceHolder()
+            {
+                instance = new DROStrings();
+            }
+            #endregion Class construction
+        }
+    }
+}

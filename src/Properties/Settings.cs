@@ -1,0 +1,6 @@
+namespace BelteRo.Properties
+{
+    internal sealed partial class Settings
+    {
+    }
+}
