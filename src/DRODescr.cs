@@ -1,4 +1,4 @@
-using Flashers;
+using PLLib.Flashers;
 
 namespace ObneVik
 {

@@ -1,7 +1,7 @@
 using System.Collections;
 
-using Flashers;
-using ZennoRix.Devices;
+using PLLib.Flashers;
+using PLLib.Devices;
 
 namespace ObneVik
 {

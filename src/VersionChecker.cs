@@ -1,4 +1,4 @@
-using ZennoRix.Devices;
+using PLLib.Devices;
 using BelteRo.Properties;
 
 namespace Firmware.Verification

@@ -9,6 +9,40 @@ namespace ObneVik
         private Hashtable buttonTable;
         private Hashtable ledTable;
 
+        private DROStrings()
+        {
+            droTable = new Hashtable();
+            buttonTable = new Hashtable();
+            ledTable = new Hashtable();
+
+            droTable[821] = "Feed Rate Override";
+            droTable[1075] = "OEM DRO";
+
+            buttonTable[1000] = "Cycle Start";
+            buttonTable[1001] = "Feed Hold";
+            buttonTable[1002] = "Rewind";
+            buttonTable[1003] = "Stop";
+            buttonTable[1008] = "Zero X";
+            buttonTable[1009] = "Zero Y";
+            buttonTable[1010] = "Zero Z";
+            buttonTable[1017] = "Goto Zero";
+            buttonTable[1021] = "Reset";
+            foreach (int oemButton in new int[] { 171, 173, 302, 1005, 1007 })
+            {
+                buttonTable[oemButton] = "OEM button";
+            }
+
+            ledTable[800] = "Reset";
+            ledTable[804] = "OEM LED";
+            ledTable[805] = "OEM LED";
+
+            for (int i = 1; i <= 8; i++)
+            {
+                buttonTable[-i] = "User function " + i;
+                ledTable[-i] = "User LED " + i;
+            }
+        }
+
         #region String Retreival Methods
         private string GetStringFromHashTable(int aNumber, Hashtable aTable)
         {

@@ -166,7 +166,7 @@ namespace ObneVik
       this.resetRadioButton.TabStop = true;
       this.resetRadioButton.Text = GetResourceString(22026);
       this.resetRadioButton.UseVisualStyleBackColor = true;
-      this.resetRadioButton.CheckedChanged += new System.EventHandler(this.ITsFh8geJ);
+      this.resetRadioButton.CheckedChanged += new System.EventHandler(this.DhcpRadioButton_CheckedChanged);
       //
       // IPConfig
       //

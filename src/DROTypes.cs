@@ -1,0 +1,9 @@
+namespace ObneVik
+{
+	public enum DROTypes
+	{
+		typeButton,
+		typeDRO,
+		typeLED
+	}
+}
