@@ -105,7 +105,11 @@ namespace PLLib.Devices
         // Sends DISCOVER and gathers the answers for a short while.
         public static List<DevDescr> Search(DevFamily family)
         {
-            DevMediaUDP media = DevMediaUDP.Current;
+            return Search(DevMediaUDP.Current);
+        }
+
+        internal static List<DevDescr> Search(DevMediaUDP media)
+        {
             List<DevDescr> devices = new List<DevDescr>();
             IPAddress local;
             IPAddress localMask = IPAddress.Any;

@@ -36,7 +36,7 @@ namespace PLLib.Flashers
 
             do
             {
-                DevDescr found = DiscoveryUDP.Search(DevFamily.UDP).Find(d => d.Equals(device) && d.BLMode);
+                DevDescr found = DiscoveryUDP.Search(media).Find(d => d.Equals(device) && d.BLMode);
                 if (found != null)
                     return found;
             }
