@@ -182,6 +182,7 @@ namespace ObneVik.Tests
             Assert.Equal(1024, Get<ProgressBar>(dialog, "progressBar").Maximum);
             Assert.False(Get<Label>(dialog, "updateFirmwareLabel").Visible);
             Assert.Equal(200u, server.Pendants[0].Version);
+            Assert.Single(Array.FindAll(log.ToString().Split('\n'), line => line.Contains(" BOOT ")));
         }
 
         [Fact]
@@ -193,6 +194,7 @@ namespace ObneVik.Tests
 
             string text = log.ToString();
             Assert.InRange(text.IndexOf("END 512"), 0, text.IndexOf("END 1024"));
+            Assert.Equal(2, Array.FindAll(text.Split('\n'), line => line.Contains(" BOOT ")).Length);
             Assert.False(Get<Label>(dialog, "updateFirmwareLabel").Visible);
         }
 

@@ -1,7 +1,6 @@
 // Stand-in for PLLib.Flashers, the pendant maker's firmware flashers, which are not to be had: only the
 // members that the dialog calls, flashing a device's bootloader over DESIGN.md's UDP protocol.
 using System;
-using System.Collections.Generic;
 using System.Threading;
 using PLLib.Devices;
 
@@ -26,9 +25,6 @@ namespace PLLib.Flashers
 
     public class FlasherFactory : IFlasherFactory
     {
-        // Serials of the devices that a flasher is programming now: one flasher a device at a time.
-        private static readonly HashSet<uint> busy = new HashSet<uint>();
-
         // Repeats discovery until the device shows in its bootloader, for some seconds.
         public DevDescr WaitForBootloader(DevDescr device, DevMediaUDP media)
         {
@@ -44,11 +40,10 @@ namespace PLLib.Flashers
             return null;
         }
 
-        // A flasher for a device in its bootloader that no other flasher is programming, else null.
+        // A flasher for a device in its bootloader, else null.
         public IFlasher CreateFlasher(DevDescr device)
         {
-            lock (busy)
-                return device.BLMode && busy.Add(device.Serial) ? new UDPFlasher((IPDevDescr)device, busy) : null;
+            return device.BLMode ? new UDPFlasher((IPDevDescr)device) : null;
         }
     }
 
@@ -56,15 +51,13 @@ namespace PLLib.Flashers
     {
         private const int BlockSize = 64;
         private readonly IPDevDescr device;
-        private readonly HashSet<uint> busy;
 
         public event FlasherCompleted OnCompeleted;
         public event FlasherProgress OnProgress;
 
-        public UDPFlasher(IPDevDescr aDevice, HashSet<uint> aBusy)
+        public UDPFlasher(IPDevDescr aDevice)
         {
             device = aDevice;
-            busy = aBusy;
         }
 
         public void Program(byte[] image)
@@ -85,8 +78,6 @@ namespace PLLib.Flashers
             }
             if (error == null)
                 error = Send("END " + image.Length);
-            lock (busy)
-                busy.Remove(device.Serial);
             if (OnCompeleted != null)
                 OnCompeleted(device, error == null, error);
         }

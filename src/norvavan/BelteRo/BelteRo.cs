@@ -203,7 +203,9 @@ namespace ObneVik
                     if (!aDevice.Equals(item))
                         continue;
 
+                    deviceCombo.SelectedIndexChanged -= new EventHandler(deviceCombo_SelectedIndexChanged);
                     deviceCombo.SelectedItem = item;
+                    deviceCombo.SelectedIndexChanged += new EventHandler(deviceCombo_SelectedIndexChanged);
                     CheckDevice(item);
                     selected = deviceCombo.SelectedItem as DevDescr;
                     if (HasAddressConflict(item as IPDevDescr))
@@ -461,7 +463,7 @@ namespace ObneVik
             {
                 RefreshDevices();
             }
-            while (deadline > DateTime.Now && !SelectDevice(selected));
+            while (deadline > DateTime.Now && GetSelectedDevice() == null && !SelectDevice(selected));
         }
         private void deviceCombo_SelectedIndexChanged(object sender, EventArgs e)
         {
