@@ -17,7 +17,7 @@ namespace ObneVik
 
     private static string GetResourceString(int id)
     {
-      return (string)ResourceLookup.ResourceStrings.XCwLQZxRWI(id);
+      return (string)ResourceLookup.ResourceStrings.GetString(id);
     }
 
     private void InitializeComponent()

@@ -7,12 +7,12 @@ namespace Firmware.Verification
 	{
 		public static byte[] GetPrimaryImage(object device)
 		{
-			return (byte[]) Resources.GetDataFirst();
+			return (byte[]) Resources.GetPrimaryFirmware();
 		}
 
 		public static byte[] GetSecondaryImage(object device)
 		{
-			return (byte[]) Resources.GetDataSecond();
+			return (byte[]) Resources.GetSecondaryFirmware();
 		}
 
 		public static uint ReadTrailingVersion(object image)

@@ -8,29 +8,29 @@ namespace BelteRo.Properties
     {
         private static readonly ResourceManager resourceManager = new ResourceManager("BelteRo.Properties.Resources", typeof(Resources).Assembly);
 
-        internal static Bitmap GetBitmapFirst()
+        internal static Bitmap GetFirstButtonHighlight()
         {
-            return (Bitmap)resourceManager.GetObject("BitmapFirst");
+            return (Bitmap)resourceManager.GetObject("FirstButtonHighlight");
         }
 
-        internal static Bitmap GetBitmapSecond()
+        internal static Bitmap GetButtonHighlight()
         {
-            return (Bitmap)resourceManager.GetObject("BitmapSecond");
+            return (Bitmap)resourceManager.GetObject("ButtonHighlight");
         }
 
-        internal static Bitmap GetBitmapThird()
+        internal static Bitmap GetLedHighlight()
         {
-            return (Bitmap)resourceManager.GetObject("BitmapThird");
+            return (Bitmap)resourceManager.GetObject("LedHighlight");
         }
 
-        internal static byte[] GetDataFirst()
+        internal static byte[] GetPrimaryFirmware()
         {
-            return (byte[])resourceManager.GetObject("DataFirst");
+            return (byte[])resourceManager.GetObject("PrimaryFirmware");
         }
 
-        internal static byte[] GetDataSecond()
+        internal static byte[] GetSecondaryFirmware()
         {
-            return (byte[])resourceManager.GetObject("DataSecond");
+            return (byte[])resourceManager.GetObject("SecondaryFirmware");
         }
     }
 }

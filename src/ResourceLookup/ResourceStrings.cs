@@ -3,7 +3,7 @@ namespace ResourceLookup
     // The assembly's string table: control names, texts and resource keys, by their ids.
     internal static class ResourceStrings
     {
-        public static string XCwLQZxRWI(int id)
+        public static string GetString(int id)
         {
             switch (id)
             {
