@@ -73,7 +73,7 @@ namespace ObneVik
 
         private static string GetString(int id)
         {
-            return (string)ResourceLookup.ResourceStrings.GetString(id);
+            return ResourceLookup.ResourceStrings.GetString(id);
         }
 
         private void SelectDroInCombo(ComboBox combo, DRODescr dro)
@@ -120,12 +120,10 @@ namespace ObneVik
         }
         private void pendantPicture_MouseMove(object sender, MouseEventArgs e)
         {
-            var picture = default(PictureBox);
-            var point = default(Point);
+            Point point;
 
-            foreach (PictureBox item in highlightPictures)
+            foreach (PictureBox picture in highlightPictures)
             {
-                picture = item;
                 point = pendantPicture.PointToScreen(e.Location);
                 point = picture.PointToClient(point);
                 picture.Visible = picture.ClientRectangle.Contains(point);
@@ -193,11 +191,11 @@ namespace ObneVik
         }
         public bool SelectDevice(DevDescr aDevice)
         {
-            var selected = default(DevDescr);
+            DevDescr selected;
 
             ipWarningLabel.Visible = false;
             updateFirmwareLabel.Visible = false;
-            if ((object)aDevice != null)
+            if (aDevice != null)
                 foreach (object item in deviceCombo.Items)
                 {
                     if (!aDevice.Equals(item))
@@ -210,7 +208,7 @@ namespace ObneVik
                     selected = deviceCombo.SelectedItem as DevDescr;
                     if (HasAddressConflict(item as IPDevDescr))
                         ipWarningLabel.Visible = true;
-                    return (object)selected != null;
+                    return selected != null;
                 }
 
             deviceCombo.SelectedItem = null;
@@ -331,7 +329,7 @@ namespace ObneVik
             IPDevDescr device;
             IPData data;
             IPConfig dialog;
-            var ctl = default(PendCtl);
+            PendCtl ctl;
 
             if (deviceCombo.SelectedItem is DevDescr)
             {
@@ -370,7 +368,7 @@ namespace ObneVik
         private void ProgramFirmware(object sender, EventArgs e)
         {
             DevDescr device;
-            var ctl = default(PendCtl);
+            PendCtl ctl;
             byte[] image;
 
             if (deviceCombo.SelectedItem is DevDescr)
@@ -378,7 +376,7 @@ namespace ObneVik
                 reflashPending = false;
                 device = deviceCombo.SelectedItem as DevDescr;
                 ctl = new PendCtl();
-                image = (byte[])VersionChecker.GetPrimaryImage(device);
+                image = VersionChecker.GetPrimaryImage(device);
                 Cursor = Cursors.WaitCursor;
                 progressBar.Visible = true;
                 progressBar.Value = 0;
@@ -393,18 +391,18 @@ namespace ObneVik
                     try
                     {
                         IFlasherFactory factory = new FlasherFactory();
-                        DevDescr bootDevice = (DevDescr)factory.WaitForBootloader(device, device.MediaType);
+                        DevDescr bootDevice = factory.WaitForBootloader(device, device.MediaType);
 
-                        if ((object)bootDevice == null || !bootDevice.BLMode)
+                        if (bootDevice == null || !bootDevice.BLMode)
                             throw new Exception("Bootloader not found on " + (bootDevice ?? device).ToString());
 
                         if (!VersionChecker.IsVersionAtLeast(bootDevice))
                         {
-                            image = (byte[])VersionChecker.GetSecondaryImage(bootDevice);
+                            image = VersionChecker.GetSecondaryImage(bootDevice);
                             reflashPending = true;
                         }
 
-                        IFlasher flasher = (IFlasher)factory.CreateFlasher(bootDevice);
+                        IFlasher flasher = factory.CreateFlasher(bootDevice);
                         if (flasher != null)
                         {
                             flasher.OnCompeleted += new FlasherCompleted(Flasher_Completed);
@@ -440,7 +438,6 @@ namespace ObneVik
         {
             DevDescr selected;
             DateTime deadline;
-            DateTime start;
 
             if (deviceCombo.InvokeRequired)
             {
@@ -455,10 +452,9 @@ namespace ObneVik
             }
             updateFirmwareLabel.Visible = false;
             selected = deviceCombo.SelectedItem as DevDescr;
-            if ((object)selected == null)
+            if (selected == null)
                 return;
-            start = DateTime.Now;
-            deadline = start.AddMilliseconds(15000);
+            deadline = DateTime.Now.AddMilliseconds(15000);
             do
             {
                 RefreshDevices();

@@ -67,7 +67,7 @@ namespace ObneVik
 
 		public override int GetHashCode()
 		{
-			return num.GetHashCode();;
+			return num.GetHashCode();
 		}
 
 	}

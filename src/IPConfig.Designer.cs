@@ -17,7 +17,7 @@ namespace ObneVik
 
     private static string GetResourceString(int id)
     {
-      return (string)ResourceLookup.ResourceStrings.GetString(id);
+      return ResourceLookup.ResourceStrings.GetString(id);
     }
 
     private void InitializeComponent()

@@ -7,12 +7,12 @@ namespace Firmware.Verification
 	{
 		public static byte[] GetPrimaryImage(object device)
 		{
-			return (byte[]) Resources.GetPrimaryFirmware();
+			return Resources.GetPrimaryFirmware();
 		}
 
 		public static byte[] GetSecondaryImage(object device)
 		{
-			return (byte[]) Resources.GetSecondaryFirmware();
+			return Resources.GetSecondaryFirmware();
 		}
 
 		public static uint ReadTrailingVersion(object image)

@@ -1,7 +1,6 @@
 namespace ObneVik
 {
     using System.Collections;
-    using System.Runtime.CompilerServices;
 
     public class DROStrings
     {
@@ -100,7 +99,6 @@ namespace ObneVik
         /// </value>
         public static DROStrings Instance
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return InstanceHolder.GetInstance();
@@ -111,15 +109,13 @@ namespace ObneVik
         //the actual singleton, but read-only
         private sealed class InstanceHolder
         {
-            private static readonly object instance;
-            [MethodImpl(MethodImplOptions.NoInlining)]
+            private static readonly DROStrings instance;
             public static DROStrings GetInstance()
             {
-                return (DROStrings)instance;
+                return instance;
             }
 
             #region Class construction
-            [MethodImpl(MethodImplOptions.NoInlining)]
             static InstanceHolder()
             {
                 instance = new DROStrings();
