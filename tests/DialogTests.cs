@@ -13,7 +13,7 @@ using Xunit;
 
 namespace ObneVik.Tests
 {
-    // The jobs, each through the dialog as a host creates and shows it, against the device stand-in.
+    // What the dialog does, each through the dialog as a host creates and shows it, against the device stand-in.
     public class DialogTests : IDisposable
     {
         private const string Config = "RD0 = 1000\r\nRD1 = -3,RDRO\r\nLD6 = -8,LDRO,0\r\nFRO = 821\r\nFROMin = 10\r\nFROMax = 90";

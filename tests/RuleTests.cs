@@ -6,7 +6,7 @@ using Xunit;
 
 namespace ObneVik.Tests
 {
-    // The rules that the jobs rest on: config parsing, code order and text, version checks, address fit.
+    // The rules that the dialog rests on: config parsing, code order and text, version checks, address fit.
     public class RuleTests
     {
         [Fact]
